@@ -31,7 +31,7 @@ namespace GameOnDev
         {
             Process myProcess = new Process();
 
-            string installerPath = ("C:\\Program Files (x86)\\JALBETIX\\GameOnDev\\libreinstall.exe");
+            string installerPath = (Properties.Settings.Default.InstallFolder + "libreinstall.exe");
             myProcess.StartInfo = new ProcessStartInfo(installerPath);
             Process.Start(myProcess.StartInfo);
         }
@@ -73,7 +73,7 @@ namespace GameOnDev
                         try
                         {
                             byte[] data = new byte[32];
-                            p1.SendAsync("google.com", 15000, data, pingOptions);
+                            p1.SendAsync(Properties.Settings.Default.PingAddress, 15000, data, pingOptions);
                             richTextBox1.AppendText("Establishing a connection to the Package Centre...");
                         }
                         catch (Exception)
@@ -136,7 +136,7 @@ namespace GameOnDev
 
                 richTextBox1.AppendText(Environment.NewLine + "[" + URL.Text + "] Attempting to validate package...");
                 XmlDocument doc = new XmlDocument();
-                doc.Load("https://packages.example/h/codelx/packages/valid.xml");
+                doc.Load(Properties.Settings.Default.PackageCentre + "valid.xml");
                 string FindR = doc.InnerText;
 
                 //FIND PACKAGE IN valid.xml
@@ -161,7 +161,7 @@ namespace GameOnDev
                             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                             wc.DownloadFileAsync(
                                 // Param1 = Link of file
-                                new System.Uri("https://packages.example/h/codelx/packages/" + Properties.Settings.Default.InstallLibraryName + ".zip"),
+                                new System.Uri(Properties.Settings.Default.PackageCentre + Properties.Settings.Default.InstallLibraryName + ".zip"),
                                 // Param2 = Path to save
                                 dlPath
                             );

@@ -92,7 +92,7 @@ namespace GameOnDev
             pingSender.PingCompleted += new PingCompletedEventHandler(myPingCompletedCallback);
             try
             {
-                pingSender.SendAsync("google.com", 3000, new byte[32], new PingOptions(64, true));
+                pingSender.SendAsync(Properties.Settings.Default.PingAddress, 3000, new byte[32], new PingOptions(64, true));
             }
             catch
             {
@@ -416,7 +416,7 @@ namespace GameOnDev
         }
         private void TestExtension_Click(object sender, EventArgs e)
         {
-            ProcessStartInfo sInfo = new ProcessStartInfo(@"C:\Program Files (x86)\JALBETIX\GameOnDev\gdvrun.exe");
+            ProcessStartInfo sInfo = new ProcessStartInfo(Properties.Settings.Default.InstallFolder + "gdvrun.exe");
             Process.Start(sInfo);
         }
 

@@ -76,6 +76,11 @@ namespace GameOnDev
             this.Close();
         }
 
+        private void CancelButton_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         private void ResolutionIssueLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo("https://gameondev.example/kb/stopcode/gdvx00002");
@@ -88,7 +93,7 @@ namespace GameOnDev
 
         private void reinstallcorelibs_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(@"C:\Program Files (x86)\JALBETIX\GameOnDev\libreinstall.exe");
+            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Properties.Settings.Default.InstallFolder + "libreinstall.exe");
             System.Diagnostics.Process.Start(startInfo);
         }
 
@@ -223,6 +228,7 @@ namespace GameOnDev
             this.CancelButton.TabIndex = 5;
             this.CancelButton.Text = "Cancel";
             this.CancelButton.UseVisualStyleBackColor = true;
+            this.CancelButton.Click += new EventHandler(this.CancelButton_Click);
             this.AboutGameOn.Location = new Point(18, 309);
             this.AboutGameOn.Name = "AboutGameOn";
             this.AboutGameOn.Size = new Size(107, 28);

@@ -116,7 +116,7 @@ namespace GameOnDev
             {
                 Properties.Settings.Default["NetworkConnected"] = "True";
                 System.Xml.XmlDocument document = new System.Xml.XmlDocument();
-                document.Load("https://gameondev.example/h/gameondev/updatecheck.xml");
+                document.Load(Properties.Settings.Default.UpdateServer + "updatecheck.xml");
                 if (document.InnerText.Contains(Properties.Settings.Default.CurrentVersion))
                 {
                     this.Timer.Stop();
@@ -129,7 +129,7 @@ namespace GameOnDev
                             string address = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "latest.exe");
                             this.UpdateDownloading.Visible = true;
                             client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.wc_DownloadProgressChanged);
-                            client.DownloadFileAsync(new Uri("https://gameondev.example/h/gameondev/latest.exe"), address);
+                            client.DownloadFileAsync(new Uri(Properties.Settings.Default.UpdateServer + "latest.exe"), address);
                             this.BringToFront();
                         }
                     }
@@ -166,7 +166,7 @@ namespace GameOnDev
                 ping.PingCompleted += new PingCompletedEventHandler(this.myPingCompletedCallback);
                 try
                 {
-                    ping.SendAsync("google.com", 3000, new byte[0x20], new PingOptions(0x40, true));
+                    ping.SendAsync(Properties.Settings.Default.PingAddress, 3000, new byte[0x20], new PingOptions(0x40, true));
                 }
                 catch
                 {
