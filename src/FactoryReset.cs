@@ -19,11 +19,6 @@ namespace GameOnDev
             this.InitializeComponent();
         }
 
-        private void FactoryReset_Shown(object sender, EventArgs e)
-        {
-            ((Form)this.Tag).Hide();
-        }
-
         private void ResetSettings_Click(object sender, EventArgs e)
         {
             Properties.Settings.Default.Reset();
@@ -78,7 +73,6 @@ namespace GameOnDev
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Recovery - GameOn Developer Toolkit";
             this.FormClosed += new FormClosedEventHandler(this.FactoryReset_Closed);
-            this.Shown += new EventHandler(this.FactoryReset_Shown);
             this.ResumeLayout(false);
         }
     }
