@@ -9,4 +9,4 @@ source "$ROOT/stubs/serve.sh" ""
 HOMES="$(mktemp -d)"
 mkdir -p "$HOMES/config" "$HOMES/data"
 export XDG_CONFIG_HOME="$HOMES/config" XDG_DATA_HOME="$HOMES/data" MONO_IOMAP=all
-${XVFB:-xvfb-run -a -s "-screen 0 1280x720x24"} mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" "$OUT/GameOnDev.Tests.dll" --noresult "$@"
+xvfb-run -a -s "-screen 0 1280x720x24" mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" "$OUT/GameOnDev.Tests.dll" --noresult "$@"

@@ -4,6 +4,7 @@ namespace GameOnDev.Tests
     using System.IO;
     using System.Linq;
     using System.Reflection;
+    using System.Runtime.ExceptionServices;
     using System.Windows.Forms;
 
     /// <summary>
@@ -49,7 +50,14 @@ namespace GameOnDev.Tests
         public static void Raise(object control, string onEvent, EventArgs e)
         {
             MethodInfo raise = control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { e.GetType() }, null);
-            raise.Invoke(control, new object[] { e });
+            try
+            {
+                raise.Invoke(control, new object[] { e });
+            }
+            catch (TargetInvocationException invocation)
+            {
+                ExceptionDispatchInfo.Capture(invocation.InnerException).Throw();
+            }
         }
 
         public static void Click(Control control)
@@ -60,6 +68,14 @@ namespace GameOnDev.Tests
         public static void ClickLink(LinkLabel link)
         {
             Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+        }
+
+        /// <summary>A shown form, as its opener shows it.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         /// <summary>Pumps the message loop until done holds, for at most the given seconds.</summary>
@@ -105,7 +121,7 @@ namespace GameOnDev.Tests
         /// <summary>The next file dialog is answered with this file.</summary>
         public static void Choose(string path, string button)
         {
-            Answer(button, dialog => dialog.Controls.OfType<ComboBox>().First().Text = path);
+            Answer(button, dialog => dialog.Controls.OfType<ComboBox>().First(name => name.DropDownStyle == ComboBoxStyle.DropDown).Text = path);
         }
 
         /// <summary>Runs Program.Main with these arguments; false when it had not ended in time.</summary>
