@@ -1,7 +1,6 @@
 namespace GameOnDev
 {
     using System;
-    using System.ComponentModel;
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
@@ -13,7 +12,6 @@ namespace GameOnDev
     public class ProjectEditor : Form
     {
         private const string CodeLXFilter = "Code LX Files (*.clx;*.lxc;*.lxmanifest)|*.clx;*.lxc;*.lxmanifest";
-        private IContainer components;
         private MenuStrip EditorMenu;
         private ToolStripMenuItem FileMenu;
         private ToolStripMenuItem SaveProject;
@@ -82,18 +80,8 @@ namespace GameOnDev
             Application.Exit();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-            {
-                this.components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.components = new Container();
             this.EditorMenu = new MenuStrip();
             this.FileMenu = new ToolStripMenuItem();
             this.SaveProject = new ToolStripMenuItem();

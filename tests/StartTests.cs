@@ -26,7 +26,8 @@ namespace GameOnDev.Tests
             File.WriteAllText(this.latest, "");
             string version = null;
             Ui.When(() => Ui.Open<SplashScreen>() != null, () => version = Ui.Find<Label>(Ui.Open<SplashScreen>(), "versionInformation").Text);
-            Ui.Answer("No");
+            bool askedToUpdate = false;
+            Ui.Answer("No", dialog => askedToUpdate = true);
             bool startScreen = false;
             Ui.When(() => Ui.Open<MainForm>() != null, () =>
             {
@@ -35,6 +36,7 @@ namespace GameOnDev.Tests
             });
 
             Assert.That(Ui.RunProgram(), Is.True, "closing the start screen ends the program");
+            Assert.That(askedToUpdate, Is.True, "updatecheck.xml lists 20.7.3.0");
             Assert.That(startScreen, Is.True);
             Assert.That(version, Is.EqualTo("Version: 20.7.3.0 "));
             Assert.That(Properties.Settings.Default.ResolutionSupported, Is.EqualTo("True"), "the test screen is 1280x720");
