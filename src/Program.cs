@@ -14,6 +14,11 @@ namespace GameOnDev
         {
             Properties.Settings.Default.Arguments = args.Length > 0 ? args[0] : "";
             Properties.Settings.Default.FileAssociatedStatus = "False";
+            // Mono's settings provider writes a setting not assigned in this run as empty, so each is assigned.
+            foreach (System.Configuration.SettingsProperty property in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[property.Name] = Properties.Settings.Default[property.Name];
+            }
             Properties.Settings.Default.Save();
             Application.Run(new SplashScreen());
         }

@@ -47,6 +47,19 @@ namespace GameOnDev.Tests
         }
 
         [Test]
+        public void TheFirstStartStoresTheSettingsItDoesNotChangeAtTheirDefaults()
+        {
+            Ui.Fresh(firstStart: true);
+            Ui.Answer("No");
+            Ui.When(() => Ui.Open<MainForm>() != null, () => Ui.Open<MainForm>().Close());
+
+            Assert.That(Ui.RunProgram(), Is.True);
+            Properties.Settings.Default.Reload();
+            Assert.That(Properties.Settings.Default.DPIIgnore, Is.EqualTo("False"));
+            Assert.That(Properties.Settings.Default.ExistingProject, Is.EqualTo("False"));
+        }
+
+        [Test]
         public void FileGivenAtStartOpensInTheEditorAndALaterStartDoesNot()
         {
             string file = Path.Combine(Path.GetTempPath(), "start.clx");

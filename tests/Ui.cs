@@ -17,15 +17,24 @@ namespace GameOnDev.Tests
 
         /// <summary>
         /// The stored settings at their defaults, but pointed at the stand-ins as stubs/serve.sh says,
-        /// no libraries folder and no window open.
+        /// no libraries folder and no window open. With firstStart, nothing is stored yet: every
+        /// user.config in the user's data folder, a temporary one under test.sh, is deleted.
         /// </summary>
-        public static void Fresh()
+        public static void Fresh(bool firstStart = false)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Dispose();
             }
             Properties.Settings.Default.Reset();
+            if (firstStart)
+            {
+                foreach (string stored in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories))
+                {
+                    File.Delete(stored);
+                }
+                Properties.Settings.Default.Reload();
+            }
             foreach (string name in new[] { "PingAddress", "UpdateServer", "PackageCentre", "InstallFolder" })
             {
                 Properties.Settings.Default[name] = Environment.GetEnvironmentVariable("GAMEONDEV_" + name);
