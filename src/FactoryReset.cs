@@ -72,6 +72,7 @@ namespace GameOnDev
             this.Name = "FactoryReset";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Recovery - GameOn Developer Toolkit";
+            this.TopMost = true;
             this.FormClosed += new FormClosedEventHandler(this.FactoryReset_Closed);
             this.ResumeLayout(false);
         }
