@@ -78,6 +78,9 @@ namespace GameOnDev
                         }
                         catch (Exception)
                         {
+                            p1.Dispose();
+                            richTextBox1.AppendText(Environment.NewLine + "GDVxLX001 Could not establish a connection to the package centre.");
+                            URL.Enabled = true;
                         }
                     }
                 }
@@ -119,14 +122,17 @@ namespace GameOnDev
 
         private void myPingCompletedCallback(object sender, PingCompletedEventArgs e)
         {
+            ((Ping)sender).Dispose();
             if (e.Cancelled)
             {
                 richTextBox1.AppendText(Environment.NewLine + "GDVxLX001 Could not establish a connection to the package centre.");
+                URL.Enabled = true;
             }
 
             if (e.Error != null)
             {
                 richTextBox1.AppendText(Environment.NewLine + "GDVxLX001 Could not establish a connection to the package centre.");
+                URL.Enabled = true;
             }
 
             PingReply reply = e.Reply;
@@ -136,11 +142,20 @@ namespace GameOnDev
 
                 richTextBox1.AppendText(Environment.NewLine + "[" + URL.Text + "] Attempting to validate package...");
                 XmlDocument doc = new XmlDocument();
-                doc.Load(Properties.Settings.Default.PackageCentre + "valid.xml");
-                string FindR = doc.InnerText;
+                try
+                {
+                    doc.Load(Properties.Settings.Default.PackageCentre + "valid.xml");
+                }
+                catch (Exception)
+                {
+                    richTextBox1.AppendText(Environment.NewLine + "GDVxLX001 Could not establish a connection to the package centre.");
+                    URL.Enabled = true;
+                    return;
+                }
+                bool FindR = doc.SelectNodes("//*[not(*)]").Cast<XmlNode>().Any(package => package.InnerText.Trim() == Properties.Settings.Default.InstallLibraryName);
 
                 //FIND PACKAGE IN valid.xml
-                if (FindR.Contains(Properties.Settings.Default.InstallLibraryName))
+                if (FindR)
                 {
                     richTextBox1.AppendText(Environment.NewLine + "[" + URL.Text + "] Package has been validated.");
 
@@ -159,6 +174,7 @@ namespace GameOnDev
                         {
                             var dlPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Properties.Settings.Default.InstallLibraryName + ".zip");
                             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
+                            wc.DownloadFileCompleted += wc_DownloadFileCompleted;
                             wc.DownloadFileAsync(
                                 // Param1 = Link of file
                                 new System.Uri(Properties.Settings.Default.PackageCentre + Properties.Settings.Default.InstallLibraryName + ".zip"),
@@ -168,12 +184,27 @@ namespace GameOnDev
                         }
                     }
                 }
-                else if (!FindR.Contains(Properties.Settings.Default.InstallLibraryName))
+                else if (!FindR)
                 {
                     richTextBox1.AppendText(Environment.NewLine + "[" + URL.Text + "] Package was not found or was unable to be validated.");
                     URL.Clear();
                     URL.Enabled = true;
                 }
+            }
+            else if (!e.Cancelled && e.Error == null)
+            {
+                // The ping timed out or failed without an error (Mono reports no reply then).
+                richTextBox1.AppendText(Environment.NewLine + "GDVxLX001 Could not establish a connection to the package centre.");
+                URL.Enabled = true;
+            }
+        }
+
+        private void wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                // Nothing was unpacked, so timer3_Tick reports GDVxLX002 and takes a new name.
+                timer3_Tick(sender, e);
             }
         }
 
@@ -255,7 +286,15 @@ namespace GameOnDev
             string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             var dlPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), Properties.Settings.Default.InstallLibraryName + ".zip");
             string targetDir = appData + "\\JALBETIX\\Code LX\\libraries\\";
-            ZipFile.ExtractToDirectory(dlPath, targetDir);
+            try
+            {
+                ZipFile.ExtractToDirectory(dlPath, targetDir);
+            }
+            catch (Exception)
+            {
+                // A corrupt archive or one whose files are there already: timer3 reports GDVxLX002 when the library is missing.
+            }
+            File.Delete(dlPath);
             timer3.Start();
         }
 
@@ -424,8 +463,13 @@ namespace GameOnDev
                         catch (IOException ex)
                         {
                             MessageBox.Show("GDVxLXIOX - " + ex.Message);
+                            URL.Enabled = true;
                         }
                     }
+                }
+                else
+                {
+                    URL.Enabled = true;
                 }
             }
         }

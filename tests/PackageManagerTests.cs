@@ -85,6 +85,35 @@ namespace GameOnDev.Tests
         }
 
         [Test]
+        public void InstallSaysWhenThePackageCentreCannotBeReachedAndTakesAnotherName()
+        {
+            Properties.Settings.Default["PingAddress"] = "::1";
+            this.Choose("INSTALL");
+            this.Enter("LX.Samples.Physics");
+            Assert.That(Ui.Until(() => this.Output.Contains("GDVxLX001"), 10), Is.True, this.Output);
+            Assert.That(Ui.Find<TextBox>(this.manager, "URL").Enabled, Is.True);
+
+            Properties.Settings.Default["PingAddress"] = "127.0.0.1";
+            Properties.Settings.Default["PackageCentre"] = new Uri(Path.GetTempPath()).AbsoluteUri + "no-centre/";
+            this.Enter("LX.Samples.Physics");
+            Assert.That(Ui.Until(() => this.Output.Contains("GDVxLX001"), 10), Is.True, "no valid.xml: " + this.Output);
+            Assert.That(Ui.Find<TextBox>(this.manager, "URL").Enabled, Is.True);
+        }
+
+        [Test]
+        public void InstallSaysWhenTheValidatedPackageCannotBeDownloaded()
+        {
+            string centre = Path.Combine(Path.GetTempPath(), "centre") + "/";
+            Directory.CreateDirectory(centre);
+            File.WriteAllText(centre + "valid.xml", "<packages><package>Missing.Package</package></packages>");
+            Properties.Settings.Default["PackageCentre"] = new Uri(centre).AbsoluteUri;
+            this.Choose("INSTALL");
+            this.Enter("Missing.Package");
+            Assert.That(Ui.Until(() => this.Output.Contains("ERROR CODE: GDVxLX002"), 20), Is.True, this.Output);
+            Assert.That(Ui.Find<TextBox>(this.manager, "URL").Enabled, Is.True);
+        }
+
+        [Test]
         public void BrowseInstallsAChosenLibraryFileOnce()
         {
             string file = Path.Combine(Path.GetTempPath(), "Local.Package.lxlib");
@@ -92,6 +121,10 @@ namespace GameOnDev.Tests
             this.Choose("INSTALL");
             Button browse = Ui.Find<Button>(this.manager, "Browse");
             Assert.That(browse.Visible, Is.True);
+
+            Ui.Answer("Cancel");
+            browse.PerformClick();
+            Assert.That(Ui.Find<TextBox>(this.manager, "URL").Enabled, Is.True, "a cancelled choice leaves the name box usable");
 
             Ui.Choose(file, "Open");
             browse.PerformClick();
