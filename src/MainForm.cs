@@ -96,6 +96,7 @@ namespace GameOnDev
             }
             catch
             {
+                pingSender.Dispose();
             }
             // DeveloperDebug is a bool, so one of these two branches always runs.
             if (Properties.Settings.Default.DeveloperDebug == true)
@@ -381,6 +382,7 @@ namespace GameOnDev
         /// </summary>
         private void myPingCompletedCallback(object sender, PingCompletedEventArgs e)
         {
+            ((Ping)sender).Dispose();
             if (e.Cancelled)
             {
                 return;

@@ -237,6 +237,7 @@ namespace GameOnDev
             this.AboutGameOn.Text = "About GameOn Developer Toolkit";
             this.AboutGameOn.LinkClicked += new LinkLabelLinkClickedEventHandler(this.AboutGameOn_LinkClicked);
             this.AcceptButton = this.SettingSave;
+            base.CancelButton = this.CancelButton;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(327, 362);

@@ -76,6 +76,15 @@ namespace GameOnDev
             string sourceFileName = folderPath + "\\JALBETIX\\Code LX\\libraries\\" + "GameOnExt.LXCore.lxlib";
             string destFileName = folderPath + @"\JALBETIX\Code LX\libraries\" + "JALBETIX.GameOn.Core.lxlib";
             string str8 = folderPath + @"\JALBETIX\Code LX\libraries\" + "JALBETIX.GameOn.Core.Extensions.lxlib";
+            // A library already under its new name (a reinstall) is kept, and the old one deleted.
+            if (File.Exists(path) && File.Exists(destFileName))
+            {
+                File.Delete(path);
+            }
+            if (File.Exists(sourceFileName) && File.Exists(str8))
+            {
+                File.Delete(sourceFileName);
+            }
             if (File.Exists(path))
             {
                 File.Move(path, destFileName);
@@ -104,6 +113,7 @@ namespace GameOnDev
 
         private void myPingCompletedCallback(object sender, PingCompletedEventArgs e)
         {
+            ((Ping)sender).Dispose();
             if (e.Cancelled)
             {
                 Properties.Settings.Default["NetworkConnected"] = "False";
@@ -116,7 +126,15 @@ namespace GameOnDev
             {
                 Properties.Settings.Default["NetworkConnected"] = "True";
                 System.Xml.XmlDocument document = new System.Xml.XmlDocument();
-                document.Load(Properties.Settings.Default.UpdateServer + "updatecheck.xml");
+                try
+                {
+                    document.Load(Properties.Settings.Default.UpdateServer + "updatecheck.xml");
+                }
+                catch
+                {
+                    // The update server is down or its answer is not XML: loading goes on without the check.
+                    return;
+                }
                 if (document.InnerText.Contains(Properties.Settings.Default.CurrentVersion))
                 {
                     this.Timer.Stop();
@@ -170,6 +188,7 @@ namespace GameOnDev
                 }
                 catch
                 {
+                    ping.Dispose();
                 }
             }
         }

@@ -1,6 +1,7 @@
 namespace GameOnDev.Tests
 {
     using System.IO;
+    using System.Reflection;
     using System.Windows.Forms;
     using NUnit.Framework;
 
@@ -46,6 +47,14 @@ namespace GameOnDev.Tests
                 Assert.That(Properties.Settings.Default.DPIIgnore, Is.EqualTo(button == "SettingSave" ? "True" : "False"));
                 Assert.That(Properties.Settings.Default.DeveloperDebug, Is.EqualTo(button == "SettingSave"));
             }
+
+            Properties.Settings.Default.Reset();
+            Settings escaped = Ui.Show(new Settings());
+            Ui.Find<CheckBox>(escaped, "HighDPIEnabled").Checked = false;
+            typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(escaped, new object[] { Keys.Escape });
+            Assert.That(escaped.IsDisposed, Is.True, "Escape cancels");
+            Properties.Settings.Default.Reload();
+            Assert.That(Properties.Settings.Default.DPIIgnore, Is.EqualTo("False"));
         }
 
         [Test]

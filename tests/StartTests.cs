@@ -47,6 +47,24 @@ namespace GameOnDev.Tests
         }
 
         [Test]
+        public void StartKeepsTheCoreLibrariesUnderTheirNewNamesWhenTheOldNamesAreThereToo()
+        {
+            Directory.CreateDirectory(Ui.Libraries);
+            foreach (string name in new[] { "GameOn.LXCore", "GameOnExt.LXCore" })
+            {
+                File.WriteAllText(Ui.Libraries + name + ".lxlib", "old");
+            }
+            foreach (string name in new[] { "JALBETIX.GameOn.Core", "JALBETIX.GameOn.Core.Extensions" })
+            {
+                File.WriteAllText(Ui.Libraries + name + ".lxlib", "reinstalled");
+            }
+
+            new SplashScreen().Dispose();
+            Assert.That(Directory.GetFiles(Ui.Libraries).Select(Path.GetFileName), Is.EquivalentTo(new[] { "JALBETIX.GameOn.Core.lxlib", "JALBETIX.GameOn.Core.Extensions.lxlib" }));
+            Assert.That(File.ReadAllText(Ui.Libraries + "JALBETIX.GameOn.Core.Extensions.lxlib"), Is.EqualTo("reinstalled"));
+        }
+
+        [Test]
         public void TheFirstStartStoresTheSettingsItDoesNotChangeAtTheirDefaults()
         {
             Ui.Fresh(firstStart: true);
