@@ -111,6 +111,7 @@ namespace GameOnDev.Tests
             this.Enter("Missing.Package");
             Assert.That(Ui.Until(() => this.Output.Contains("ERROR CODE: GDVxLX002"), 20), Is.True, this.Output);
             Assert.That(Ui.Find<TextBox>(this.manager, "URL").Enabled, Is.True);
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Missing.Package.zip"));
         }
 
         [Test]
